@@ -806,7 +806,7 @@ namespace LottoSpiato
             html1 += "<tr><td>&nbsp</td></tr>";
             html1 += "<tr><td>Casi giocabili: " + _statisticaMetodo.previsioniGiocabili.ToString() + " </td></tr>";
             html1 += "<tr><td>Casi positivi: " + _statisticaMetodo.casiVincenti.Count.ToString() + " </td></tr>";
-            html1 += "<tr><td>Casi negativi: " + (_statisticaMetodo.previsioniGiocabili - _statisticaMetodo.casiVincenti.Count).ToString() + " </td></tr>";
+            html1 += "<tr><td>Casi negativi: " + (_statisticaMetodo.previsioniGiocabili - _statisticaMetodo.casiVincenti.Count - _statisticaMetodo.previsioneInCorso).ToString() + " </td></tr>";
             html1 += "<tr><td>Casi in gioco: " + _statisticaMetodo.previsioneInCorso.ToString() + " </td></tr>";
 
             html1 += "</table>";
