@@ -5,13 +5,8 @@ namespace GestoreLicenzeBL
 {
     public class Activation
     {
-        private readonly string _configFileName;
-        private readonly int _softwareId;
-
         public Activation(string configFileName, int softwareId)
         {
-            _configFileName = configFileName;
-            _softwareId = softwareId;
         }
 
         /// <summary>

@@ -152,7 +152,7 @@ namespace Utility.HtmlConv
                         cell = "";
                     else if (cell != null)
                     {
-                        row.Add(cell.Replace("\r", "").TrimEnd('\n').Split('\n').Select(line => line.Trim()).ToArray());
+                        row.Add(cell.Replace("\r", "").TrimEnd().Split('\n').Select(line => line.Trim()).ToArray());
                         cell = null;
                     }
                 }

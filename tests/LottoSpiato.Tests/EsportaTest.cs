@@ -27,10 +27,7 @@ namespace LottoSpiato.Tests
         [Fact]
         public void Esporta_IlReportPdfRiportaParametriContatoriERigheDellaGriglia()
         {
-            CaricaArchivio();
-            FormModuloSpia form = new FormModuloSpia();
-            Spunta(form, "checkedListBoxRuoteRicerca", 1);
-            Imposta(form, "numericUpDownColpi", 2);
+            FormModuloSpia form = ModuloSpiaTest.PreparaModulo();
             Invoca(form, "Elabora", 7);
 
             List<string> righe = Esporta(form);

@@ -14,7 +14,7 @@ namespace LottoSpiato.Tests
         /// <summary>
         /// Spy 7 searched on Cagliari (draws 1, 4, 7 and 10), played on Bari for 2 colpi.
         /// </summary>
-        private static FormModuloSpia PreparaModulo()
+        internal static FormModuloSpia PreparaModulo()
         {
             CaricaArchivio();
             FormModuloSpia form = new FormModuloSpia();
