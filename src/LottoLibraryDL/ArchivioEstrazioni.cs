@@ -34,8 +34,6 @@ namespace LottoLibraryDL
         {
             foreach (string riga in File.ReadAllLines(fileName))
             {
-                if (riga.Trim().Length == 0)
-                    continue;
                 string[] campi = riga.Split('\t');
                 DateTime data = DateTime.ParseExact(campi[0], "yyyy/MM/dd", CultureInfo.InvariantCulture);
                 Ruota ruota = Consts.DictRuote.First(r => r.DescrizioneCorta == campi[1]);

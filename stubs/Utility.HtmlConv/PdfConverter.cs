@@ -85,7 +85,7 @@ namespace Utility.HtmlConv
 
                 // Each row of several cells lays its cells in columns as wide as their longest line;
                 // the font of those rows shrinks until the columns fit the page.
-                int columns = rows.Select(r => r.Count).DefaultIfEmpty(0).Max();
+                int columns = rows.Max(r => r.Count);
                 double[] widths = new double[columns];
                 foreach (List<string[]> row in rows.Where(r => r.Count > 1))
                     for (int c = 0; c < row.Count; c++)
