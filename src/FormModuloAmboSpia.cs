@@ -136,12 +136,11 @@ namespace LottoSpiato
 
             public int previsioniGiocabili = 0;
             /// <summary>
-            /// Holds the distinct spia draw indices that had at least one hit.
+            /// Holds the spia draw index of each case that had at least one hit.
             /// </summary>
             public List<int> casiVincenti = new List<int>();
             /// <summary>
-            /// Either 0 or 1. It is set when at least one case has no hit yet and its window runs
-            /// past idxEnd.
+            /// The cases that have no hit yet and whose window runs past idxEnd.
             /// </summary>
             public int previsioneInCorso = 0;
             
@@ -397,7 +396,8 @@ namespace LottoSpiato
             int IdxMinEstrMin = Int32.MaxValue;
             int IdxMinEstrMax = Int32.MinValue;
 
-            foreach(Sortita sortita in _statisticaMetodo.usciteNumerospia)
+            // Occurrences on the same draw share one window, so its hits are taken once.
+            foreach(Sortita sortita in _statisticaMetodo.usciteNumerospia.GroupBy(u => u.IdxEstrazione).Select(g => g.First()))
             {
                 // The window runs from the draw after the spia to numColpi draws later, and is cut
                 // at idxEnd. With the spia at 100, 9 colpi and idxEnd 105, draws 101 to 105 are
@@ -484,6 +484,8 @@ namespace LottoSpiato
 
             VisualizzaAmbate();
             Statistiche();
+            // The report reads this run, so export stays off until the first one.
+            buttonExport.Enabled = true;
         }
 
         private void VisualizzaAmbate()
@@ -655,17 +657,14 @@ namespace LottoSpiato
                 }
 
                 // esito stays -1 unless an ambata, ambo or lunghetta hit was found for this case.
-                // casiVincenti stores the spia draw index only once, so occurrences on several
-                // search wheels in the same draw count as a single positive case.
+                // casiVincenti stores the spia draw index once for each case, so occurrences on
+                // several search wheels in the same draw count as several positive cases.
                 if (esito > 0)
                 {
-                    if (!_statisticaMetodo.casiVincenti.Contains(esito))
-                    {
-                        _statisticaMetodo.casiVincenti.Add(esito);
-                    }
+                    _statisticaMetodo.casiVincenti.Add(esito);
                 }
                 else if(sortita.IdxEstrazione + _statisticaMetodo.numColpi > _statisticaMetodo.idxEnd)
-                    _statisticaMetodo.previsioneInCorso = 1;
+                    _statisticaMetodo.previsioneInCorso++;
                 
                 // Adds one row per spia occurrence, even when it has no hits. The wheel cell also
                 // carries the spia pair.
@@ -697,7 +696,7 @@ namespace LottoSpiato
 
             labelCasiGiocabili.Text = _statisticaMetodo.previsioniGiocabili.ToString();
             labelCasiPositivi.Text = _statisticaMetodo.casiVincenti.Count.ToString();
-            // Negatives are what is left after positives and the open case. For example, 10
+            // Negatives are what is left after positives and the open cases. For example, 10
             // playable, 6 positive and 1 open give 3.
             labelCasiNegativi.Text = (_statisticaMetodo.previsioniGiocabili - _statisticaMetodo.casiVincenti.Count - _statisticaMetodo.previsioneInCorso).ToString();
             labelCasiInGioco.Text = _statisticaMetodo.previsioneInCorso.ToString();
@@ -1682,6 +1681,7 @@ namespace LottoSpiato
             // 
             // buttonExport
             // 
+            this.buttonExport.Enabled = false;
             this.buttonExport.Location = new System.Drawing.Point(278, 637);
             this.buttonExport.Name = "buttonExport";
             this.buttonExport.Size = new System.Drawing.Size(150, 32);

@@ -145,11 +145,11 @@ namespace LottoSpiato
             public int previsioniGiocabili = 0;
 
             /// <summary>
-            /// Draw indices of spy hits with at least one win, with no duplicates.
+            /// The draw index of each spy hit with at least one win.
             /// </summary>
             public List<int> casiVincenti = new List<int>();
             /// <summary>
-            /// Either 0 or 1, never more.
+            /// Spy hits with no win whose colpi run past idxEnd.
             /// </summary>
             public int previsioneInCorso = 0;
         }
@@ -275,7 +275,8 @@ namespace LottoSpiato
 
 
             //calcolo le sortite dell'ambata 
-            foreach (Sortita itemSortitaSpia in _statisticaMetodo.usciteNumerospia)
+            // Hits on the same draw share one window, so its sortite are taken once.
+            foreach (Sortita itemSortitaSpia in _statisticaMetodo.usciteNumerospia.GroupBy(u => u.IdxEstrazione).Select(g => g.First()))
             {
                 // The window is colpi 1 to numColpi after the spy draw, cut at idxEnd. Example:
                 // spy at draw 100 with 5 colpi and idxEnd 103 checks draws 101 to 103 only.
@@ -363,6 +364,8 @@ namespace LottoSpiato
             VisualizzaAmbate();
 
             Statistiche();
+            // The report reads this run, so export stays off until the first one.
+            this.buttonExport.Enabled = true;
         }
 
         private void VisualizzaAmbate()
@@ -428,8 +431,8 @@ namespace LottoSpiato
                     {
                         // Sortite are matched to this spy hit by date alone, not by draw index or
                         // wheel. If the spy came out on two search wheels in the same draw, both
-                        // rows pick up the sortite of both hits, and ambateUscite and the position
-                        // counts grow for each row.
+                        // rows pick up the same sortite, and ambateUscite and the position counts
+                        // grow for each row.
                         if (itemSortita.DataRiferimento == itemEsitoNumeroSpia.Data)
                         {
                             esitoAmbata = esitoAmbata + (itemAmbata.Key).ToString() + " " + Consts.DictRuote[itemSortita.IdxRuota].DescrizioneCorta + "  " +
@@ -574,17 +577,13 @@ namespace LottoSpiato
                 //verifico se previsione non in gioco
                 if (flag > 0)
                 {
-                    // casiVincenti holds distinct draw indices. Two spy hits in the same draw (on
-                    // different search wheels) therefore count as a single positive case, while
-                    // previsioniGiocabili counts them as two.
-                    if (!_statisticaMetodo.casiVincenti.Contains(flag))
-                    {
-                        _statisticaMetodo.casiVincenti.Add(flag);
-                    }
+                    // One entry for each winning case: two spy hits in the same draw (on
+                    // different search wheels) count as two, as in previsioniGiocabili.
+                    _statisticaMetodo.casiVincenti.Add(flag);
                 } 
                 else
                     if ((itemEsitoNumeroSpia.IdxEstrazione + _statisticaMetodo.numColpi) > _statisticaMetodo.idxEnd)
-                        _statisticaMetodo.previsioneInCorso = 1;
+                        _statisticaMetodo.previsioneInCorso++;
 
 
                 //visualizzo il punto di gioco
@@ -624,9 +623,8 @@ namespace LottoSpiato
             this.labelUsciteCinquineLung.Text = _statisticaMetodo.cinquineInLunghettaUsciti.ToString();
             this.labelCasiGiocabili.Text = _statisticaMetodo.previsioniGiocabili.ToString();
             this.labelCasiPositivi.Text = _statisticaMetodo.casiVincenti.Count.ToString();
-            // previsioneInCorso is only ever set to 1, never incremented. So at most one case is
-            // subtracted as still in play, however many late spy hits had no win. Example: 10
-            // playable, 6 positive, 1 in play gives 3 negative.
+            // Cases still in play are not negative. Example: 10 playable, 6 positive, 1 in play
+            // gives 3 negative.
             this.labelCasiNegativi.Text = (_statisticaMetodo.previsioniGiocabili - _statisticaMetodo.casiVincenti.Count - _statisticaMetodo.previsioneInCorso).ToString();
             this.labelCasiInGioco.Text = _statisticaMetodo.previsioneInCorso.ToString();
         }

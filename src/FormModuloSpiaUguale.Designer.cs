@@ -820,6 +820,7 @@ namespace LottoSpiato
             // 
             // buttonExport
             // 
+            this.buttonExport.Enabled = false;
             this.buttonExport.Location = new System.Drawing.Point(278, 637);
             this.buttonExport.Name = "buttonExport";
             this.buttonExport.Size = new System.Drawing.Size(150, 32);

@@ -314,7 +314,8 @@ namespace LottoSpiato
             int idxMin = int.MaxValue;
             int idxMax = int.MinValue;
             // calcolo la frequenza delle ambate;
-            foreach (Sortita s in _statisticaMetodo.usciteNumerospia)
+            // Hits on the same draw share one window, so its occurrences are taken once.
+            foreach (Sortita s in _statisticaMetodo.usciteNumerospia.GroupBy(u => u.IdxEstrazione).Select(g => g.First()))
             {
                 // The window is the numColpi draws after the hit, cut off at idxEnd. For example,
                 // a hit at 100 with 9 colpi and idxEnd 105 scans 101 to 105. A hit at idxEnd scans
@@ -334,8 +335,8 @@ namespace LottoSpiato
                         if (estrRu != null)
                         {
                             // Every drawn number on every play wheel is counted once per window
-                            // that contains the draw. Hits close together, or several hits on one
-                            // draw, count the same draw more than once.
+                            // that contains the draw. Hits close together count the same draw
+                            // more than once.
                             foreach (int num in estrRu.Numeri.Elementi)
                             {
                                 EsitoNumero ee = null;
@@ -353,7 +354,7 @@ namespace LottoSpiato
                                 elemento.Data = estrRu.DataEstrazione;
                                 // DataRiferimento ties this occurrence back to its spy hit by
                                 // date. Statistiche matches on it, so all hits on the same date
-                                // share each other's occurrences.
+                                // share these occurrences.
                                 elemento.DataRiferimento = s.Data;
                                 elemento.Numeri = new Numeri(estrRu.Numeri.Elementi);
                                 ee.sortite.Add(elemento);
@@ -396,6 +397,8 @@ namespace LottoSpiato
             }
             VisualizzaAmbate();
             Statistiche();
+            // The report reads this run, so export stays off until the first one.
+            buttonExport.Enabled = true;
 
         }
         private void VisualizzaAmbate()
@@ -539,21 +542,16 @@ namespace LottoSpiato
                     }
                 }
                 // -1 means this case produced no win of any kind. A case with no win whose window
-                // runs past idxEnd is still in play. previsioneInCorso is set to 1, not
-                // incremented, so it never exceeds 1.
+                // runs past idxEnd is still in play.
                 if (idxEstrazioneConVincita > 0)
                 {
-                    // Positive cases are keyed by draw index. Hits on the same draw from different
-                    // wheel pairs add only one positive case, while each of them counts as
-                    // playable.
-                    if (!_statisticaMetodo.casiVincenti.Contains(idxEstrazioneConVincita))
-                    {
-                        _statisticaMetodo.casiVincenti.Add(idxEstrazioneConVincita);
-                    }
+                    // One positive case for each winning hit, so hits on the same draw from
+                    // different wheel pairs count as many positive cases as playable ones.
+                    _statisticaMetodo.casiVincenti.Add(idxEstrazioneConVincita);
 
                 }
                 else if (usciteNumeroSpia.IdxEstrazione + _statisticaMetodo.numColpi > _statisticaMetodo.idxEnd)
-                    _statisticaMetodo.previsioneInCorso = 1;
+                    _statisticaMetodo.previsioneInCorso++;
                 // Esporta reads these five cells by position, so their order must match the report
                 // header.
                 dataGridView1.Rows.Add(usciteNumeroSpia.Data.ToShortDateString(), Consts.DictRuote[usciteNumeroSpia.IdxRuota].DescrizioneCorta + "-" + Consts.DictRuote[usciteNumeroSpia.IdxRuotaDue].DescrizioneCorta + " (" + usciteNumeroSpia.Numeri.Key + ")", ambateUscite, ambiUsciti, ambiCheOriginanoLunghetta);
@@ -583,7 +581,7 @@ namespace LottoSpiato
             this.labelUsciteCinquineLung.Text = _statisticaMetodo.cinquineInLunghettaUsciti.ToString();
             this.labelCasiGiocabili.Text = _statisticaMetodo.previsioniGiocabili.ToString();
             this.labelCasiPositivi.Text = _statisticaMetodo.casiVincenti.Count.ToString();
-            // Negatives are what is left after positives and the case in play. For example, 20
+            // Negatives are what is left after positives and the cases in play. For example, 20
             // playable, 12 positive and 1 in play give 7.
             this.labelCasiNegativi.Text = ((_statisticaMetodo.previsioniGiocabili - _statisticaMetodo.casiVincenti.Count) - _statisticaMetodo.previsioneInCorso).ToString();
             this.labelCasiInGioco.Text = _statisticaMetodo.previsioneInCorso.ToString();

@@ -28,7 +28,10 @@ namespace LottoSpiato.Tests
         public void Esporta_IlReportPdfRiportaParametriContatoriERigheDellaGriglia()
         {
             FormModuloSpia form = ModuloSpiaTest.PreparaModulo();
+            // Before a run there is nothing to report.
+            Assert.False(Campo<Button>(form, "buttonExport").Enabled);
             Invoca(form, "Elabora", 7);
+            Assert.True(Campo<Button>(form, "buttonExport").Enabled);
 
             List<string> righe = Esporta(form);
 
@@ -50,6 +53,7 @@ namespace LottoSpiato.Tests
         {
             CaricaArchivio();
             FormModuloAmboSpia form = new FormModuloAmboSpia();
+            Assert.False(Campo<Button>(form, "buttonExport").Enabled);
             Spunta(form, "checkedListBoxRuoteRicerca", 1);
             Imposta(form, "numericUpDownSpiaUno", 7);
             Imposta(form, "numericUpDownSpiaDue", 49);

@@ -50,6 +50,24 @@ namespace LottoSpiato.Tests
         }
 
         [Fact]
+        public void Elabora_SpiaSuDueRuoteNelloStessoConcorsoContaOgniCasoUnaVolta()
+        {
+            FormModuloSpia form = PreparaModulo();
+
+            // 7 came out on both Bari and Cagliari in each of its draws.
+            Spunta(form, "checkedListBoxRuoteRicerca", 0, 1);
+            Invoca(form, "Elabora", 7);
+
+            DataGridView griglia = Campo<DataGridView>(form, "dataGridView1");
+            string ambata = "11 BA  " + Data(2) + "  1C" + N + "11 BA  " + Data(3) + "  2C" + N;
+            Assert.Equal(new[] { Data(1), "BA (7)", ambata }, Riga(griglia, 0).Take(3));
+            Assert.Equal(new[] { Data(1), "CA (7)", ambata }, Riga(griglia, 1).Take(3));
+            ListViewItem posizioni = Campo<ListView>(form, "listViewMiglioriPosizioni").Items.Cast<ListViewItem>().Single();
+            Assert.Equal(new[] { "11", "4", "2", "0", "0", "0" }, posizioni.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            Assert.Equal(new[] { "6", "8", "4" }, new[] { "labelUsciteAmbate", "labelCasiGiocabili", "labelCasiPositivi" }.Select(l => Testo(form, l)));
+        }
+
+        [Fact]
         public void Elabora_PosizioniEGiorniDiRicercaFiltranoLeUscite()
         {
             FormModuloSpia form = PreparaModulo();

@@ -30,10 +30,12 @@ namespace LottoSpiato.Tests
         public void Elabora_QualsiasiNumeroUscitoSuDueRuote()
         {
             FormModuloSpiaUguale form = PreparaModulo();
+            Assert.False(Campo<Button>(form, "buttonExport").Enabled);
 
             List<string> messaggi = ChiudiFinestre(() => Campo<ToolStripButton>(form, "toolStripButton1").PerformClick());
 
             Assert.Equal(new[] { "Informazione: Elaborazione terminata" }, messaggi);
+            Assert.True(Campo<Button>(form, "buttonExport").Enabled);
             Assert.Equal("4", Testo(form, "labelTotUsciteSpia"));
             // In draw 10 both 7 and 49 came out on the two wheels.
             Assert.Equal(new[] { "BA-CA (7)", "BA-CA (7)", "BA-CA (7)", "BA-CA (7-49)" }, Ruote(form));
@@ -56,6 +58,10 @@ namespace LottoSpiato.Tests
             Spunta(form, "checkedListBoxRuoteRicerca", 0, 1, 2);
             Invoca(form, "Elabora");
             Assert.Equal(new[] { "BA-CA (7)", "BA-FI (7)", "CA-FI (7)", "BA-CA (7)", "BA-CA (7)", "BA-CA (7-49)" }, Ruote(form));
+            // Each pair of draw 1 lists its window once, and each wins.
+            Assert.Equal("11 BA  " + Data(2) + "  1C" + System.Environment.NewLine + "11 BA  " + Data(3) + "  2C" + System.Environment.NewLine,
+                Riga(Campo<DataGridView>(form, "dataGridView1"), 2)[2]);
+            Assert.Equal(new[] { "7", "4" }, new[] { "labelUsciteAmbate", "labelCasiPositivi" }.Select(l => Testo(form, l)));
         }
 
         [Fact]
