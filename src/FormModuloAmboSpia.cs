@@ -247,10 +247,7 @@ namespace LottoSpiato
                 checkedListBoxRuoteRicerca.SetItemCheckState(i, checkBoxTutteRicerca.CheckState);
         }
 
-        /// <summary>
-        /// InitializeComponent wires this handler to checkBoxPosRicercaTutte.
-        /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxPosRicercaTutte_CheckedChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < checkedListBoxPosizioneSpia.Items.Count; i++)
                 checkedListBoxPosizioneSpia.SetItemCheckState(i, checkBoxPosRicercaTutte.CheckState);
@@ -715,7 +712,7 @@ namespace LottoSpiato
         /// <summary>
         /// KeyPreview is set on the form, so Escape closes it even while a child control has focus.
         /// </summary>
-        private void FormModuloSpia_KeyDown(object sender, KeyEventArgs e)
+        private void FormModuloAmboSpia_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
                 CloseForm();
@@ -1413,7 +1410,7 @@ namespace LottoSpiato
             this.checkBoxPosRicercaTutte.TabIndex = 10;
             this.checkBoxPosRicercaTutte.Text = "Tutte";
             this.checkBoxPosRicercaTutte.UseVisualStyleBackColor = true;
-            this.checkBoxPosRicercaTutte.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxPosRicercaTutte.CheckedChanged += new System.EventHandler(this.checkBoxPosRicercaTutte_CheckedChanged);
             // 
             // label6
             // 
@@ -1779,7 +1776,7 @@ namespace LottoSpiato
             this.Name = "FormModuloAmboSpia";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Ambo spia";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormModuloSpia_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormModuloAmboSpia_KeyDown);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -535,7 +535,7 @@ namespace LottoSpiato
             this.checkBoxPosRicercaTutte.TabIndex = 11;
             this.checkBoxPosRicercaTutte.Text = "Tutte";
             this.checkBoxPosRicercaTutte.UseVisualStyleBackColor = true;
-            this.checkBoxPosRicercaTutte.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxPosRicercaTutte.CheckedChanged += new System.EventHandler(this.checkBoxPosRicercaTutte_CheckedChanged);
             // 
             // label6
             // 

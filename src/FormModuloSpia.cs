@@ -87,7 +87,7 @@ namespace LottoSpiato
                 this.checkedListBoxRuoteRicerca.SetItemCheckState(i, this.checkBoxTutteRicerca.CheckState);
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxPosRicercaTutte_CheckedChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < this.checkedListBoxPosizioneSpia.Items.Count; i++)
                 this.checkedListBoxPosizioneSpia.SetItemCheckState(i, this.checkBoxPosRicercaTutte.CheckState);

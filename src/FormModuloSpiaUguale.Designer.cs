@@ -552,7 +552,7 @@ namespace LottoSpiato
             this.checkBoxPosRicercaTutte.TabIndex = 10;
             this.checkBoxPosRicercaTutte.Text = "Tutte";
             this.checkBoxPosRicercaTutte.UseVisualStyleBackColor = true;
-            this.checkBoxPosRicercaTutte.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxPosRicercaTutte.CheckedChanged += new System.EventHandler(this.checkBoxPosRicercaTutte_CheckedChanged);
             // 
             // label6
             // 
@@ -936,7 +936,7 @@ namespace LottoSpiato
             this.Name = "FormModuloSpiaUguale";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Spia Uguaglianza";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormModuloSpia_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormModuloSpiaUguale_KeyDown);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -123,7 +123,7 @@ namespace LottoSpiato
             for (int i = 0; i < checkedListBoxRuoteRicerca.Items.Count; i++)
                 checkedListBoxRuoteRicerca.SetItemCheckState(i, checkBoxTutteRicerca.CheckState);
         }
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxPosRicercaTutte_CheckedChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < checkedListBoxPosizioneSpia.Items.Count; i++)
                 checkedListBoxPosizioneSpia.SetItemCheckState(i, checkBoxPosRicercaTutte.CheckState);
@@ -595,7 +595,7 @@ namespace LottoSpiato
             Close();
         }
 
-        private void FormModuloSpia_KeyDown(object sender, KeyEventArgs e)
+        private void FormModuloSpiaUguale_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
                 CloseForm();
