@@ -390,8 +390,8 @@ namespace LottoSpiato
             // give the range passed to CalcolaMigliorAbbinato. They keep their start values only
             // when no window holds any draw. In that case esitoSpie is empty and the pairing loop
             // does not run.
-            int IdxMinEstrMin = Int32.MaxValue;
-            int IdxMinEstrMax = Int32.MinValue;
+            int idxMin = Int32.MaxValue;
+            int idxMax = Int32.MinValue;
 
             // Occurrences on the same draw share one window, so its hits are taken once.
             foreach(Sortita sortita in _statisticaMetodo.usciteNumerospia.GroupBy(u => u.IdxEstrazione).Select(g => g.First()))
@@ -401,8 +401,8 @@ namespace LottoSpiato
                 // read and Colpi ranges from 1 to 5.
                 for (int idxSortita = sortita.IdxEstrazione + 1; (idxSortita <= Math.Min(sortita.IdxEstrazione + _statisticaMetodo.numColpi, _statisticaMetodo.idxEnd)); idxSortita++)
                 {
-                    if (idxSortita < IdxMinEstrMin) IdxMinEstrMin = idxSortita;
-                    if (idxSortita > IdxMinEstrMax) IdxMinEstrMax = idxSortita;
+                    if (idxSortita < idxMin) idxMin = idxSortita;
+                    if (idxSortita > idxMax) idxMax = idxSortita;
 
                     foreach (Ruota ruota in _statisticaMetodo.ruoteGioco)
                     {
@@ -455,7 +455,7 @@ namespace LottoSpiato
             foreach (var ambata in _statisticaMetodo.ambate)
             {
                 Engine engGioco = new Engine(Statiche.archivio);
-                Dictionary<int, int> migliori = engGioco.CalcolaMigliorAbbinato(IdxMinEstrMin, IdxMinEstrMax, ambata.Key, _statisticaMetodo.ruoteGioco);
+                Dictionary<int, int> migliori = engGioco.CalcolaMigliorAbbinato(idxMin, idxMax, ambata.Key, _statisticaMetodo.ruoteGioco);
                 Numeri combinazione = new Numeri();
 
                 int conta = 0;
