@@ -298,7 +298,7 @@ namespace LottoSpiato
             _statisticaMetodo.numeriSpia = new Numeri();
             _statisticaMetodo.posizioniNumeriSpia = new List<int>();
             _statisticaMetodo.giornoEstrazioneRicerca = new List<DayOfWeek>();
-            Dictionary<int, EsitoNumero> esitoSpie = new Dictionary<int, EsitoNumero>();
+            Dictionary<int, EsitoNumero> ambateCapoGioco = new Dictionary<int, EsitoNumero>();
 
             _statisticaMetodo.numeriSpia.Elementi.Add((int)numericUpDownSpiaUno.Value);
             _statisticaMetodo.numeriSpia.Elementi.Add((int)numericUpDownSpiaDue.Value);
@@ -388,8 +388,8 @@ namespace LottoSpiato
 
             // These track the lowest and highest draw index read in the windows below, and they
             // give the range passed to CalcolaMigliorAbbinato. They keep their start values only
-            // when no window holds any draw. In that case esitoSpie is empty and the pairing loop
-            // does not run.
+            // when no window holds any draw. In that case ambateCapoGioco is empty and the pairing
+            // loop does not run.
             int idxMin = Int32.MaxValue;
             int idxMax = Int32.MinValue;
 
@@ -416,11 +416,11 @@ namespace LottoSpiato
                             foreach (int num in estr.Numeri.Elementi)
                             {
                                 EsitoNumero esit = null;
-                                esitoSpie.TryGetValue(num, out esit);
+                                ambateCapoGioco.TryGetValue(num, out esit);
                                 if (esit == null)
                                 {
                                     esit = new EsitoNumero();
-                                    esitoSpie.Add(num, esit);
+                                    ambateCapoGioco.Add(num, esit);
                                 }
 
                                 Sortita srSortita = new Sortita();
@@ -437,7 +437,7 @@ namespace LottoSpiato
                 }
             }
 
-            _statisticaMetodo.ambate = esitoSpie.ToList();
+            _statisticaMetodo.ambate = ambateCapoGioco.ToList();
             
             // Sorts by hit count, highest first. List.Sort is not stable, so numbers with equal
             // counts can come out in any order, and the cut below may keep either of them.

@@ -183,7 +183,7 @@ namespace LottoSpiato
             _statisticaMetodo.posizioniNumeriSpia = new List<int>();
             _statisticaMetodo.giornoEstrazioneRicerca = new List<DayOfWeek>();
 
-            Dictionary<int, EsitoNumero> hash = new Dictionary<int, EsitoNumero>();
+            Dictionary<int, EsitoNumero> ambateCapoGioco = new Dictionary<int, EsitoNumero>();
 
 
             _statisticaMetodo.numeriSpia.Elementi.Add((int)this.numericUpDownSpiaUno.Value);
@@ -322,9 +322,9 @@ namespace LottoSpiato
                 // nothing.
                 for (int j = s.IdxEstrazione + 1; j <= Math.Min(s.IdxEstrazione + _statisticaMetodo.numColpi, _statisticaMetodo.idxEnd); j++)
                 {
-                    // idxMin and idxMax span every window together. If no window has a draw, hash
-                    // stays empty and no ambata is kept, so the sentinel values never reach
-                    // CalcolaMigliorAbbinato.
+                    // idxMin and idxMax span every window together. If no window has a draw,
+                    // ambateCapoGioco stays empty and no ambata is kept, so the sentinel values never
+                    // reach CalcolaMigliorAbbinato.
                     if (j < idxMin)
                         idxMin = j;
                     if (j > idxMax)
@@ -340,11 +340,11 @@ namespace LottoSpiato
                             foreach (int num in estrRu.Numeri.Elementi)
                             {
                                 EsitoNumero ee = null;
-                                hash.TryGetValue(num, out ee);
+                                ambateCapoGioco.TryGetValue(num, out ee);
                                 if (ee == null)
                                 {
                                     ee = new EsitoNumero();
-                                    hash.Add(num, ee);
+                                    ambateCapoGioco.Add(num, ee);
                                 }
                                 Sortita elemento = new Sortita();
                                 // Colpi is the distance from the hit, from 1 to numColpi.
@@ -363,7 +363,7 @@ namespace LottoSpiato
                     }
                 }
             }
-            _statisticaMetodo.ambate = (from pair in hash select pair).ToList();
+            _statisticaMetodo.ambate = (from pair in ambateCapoGioco select pair).ToList();
             // Sorts by descending occurrence count. List.Sort is not stable, so numbers with equal
             // counts can come out in any order.
             _statisticaMetodo.ambate.Sort(delegate(KeyValuePair<int, EsitoNumero> pair1, KeyValuePair<int, EsitoNumero> pair2)
@@ -428,7 +428,7 @@ namespace LottoSpiato
             dataGridView1.Rows.Clear();
             dataGridView1.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             dataGridView1.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            Dictionary<int, Posizioni> hashPos = new Dictionary<int, Posizioni>();
+            Dictionary<int, Posizioni> posizioneAmbate = new Dictionary<int, Posizioni>();
             listViewMiglioriPosizioni.Items.Clear();
             listViewMiglioriPosizioni.BeginUpdate();
 
@@ -466,11 +466,11 @@ namespace LottoSpiato
                                 idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                             }
                             Posizioni pos = null;
-                            hashPos.TryGetValue(valori.Key, out pos);
+                            posizioneAmbate.TryGetValue(valori.Key, out pos);
                             if (pos == null)
                             {
                                 pos = new Posizioni();
-                                hashPos.Add(valori.Key, pos);
+                                posizioneAmbate.Add(valori.Key, pos);
                             }
 
                             // Assumes five numbers per wheel draw. Each slot where the ambata
@@ -558,10 +558,10 @@ namespace LottoSpiato
 
             }
             // Only ambate that came out at least once in some window have a row here.
-            foreach (int key in hashPos.Keys)
+            foreach (int key in posizioneAmbate.Keys)
             {
                 Posizioni pos = null;
-                hashPos.TryGetValue(key, out pos);
+                posizioneAmbate.TryGetValue(key, out pos);
                 ListViewItem i0 = new ListViewItem();
                 i0.Text = key.ToString();
                 i0.SubItems.Add(pos.posizioni[0].ToString());
