@@ -534,7 +534,7 @@ namespace LottoSpiato
 
             foreach (var sortita in _statisticaMetodo.usciteNumerospia)
             {
-                int esito = -1;
+                int idxEstrazioneConVincita = -1;
                 Sortita sr = null;
                 int ambataUscita = 0;
                 string esitoOut = "";
@@ -567,7 +567,7 @@ namespace LottoSpiato
                                 // Counts every hit, so an ambata that comes out twice in one
                                 // window, or on two play wheels, adds two.
                                 _statisticaMetodo.ambateUscite++;
-                                esito = sortita.IdxEstrazione;
+                                idxEstrazioneConVincita = sortita.IdxEstrazione;
                             }
 
                             Posizioni poz = null;
@@ -607,7 +607,7 @@ namespace LottoSpiato
                         {
                             esitoOutAmbi += amb.Key.ToString() + "-" + key.ToString() + " " + Consts.DictRuote[s.IdxRuota].DescrizioneCorta + "  " + s.Data.ToShortDateString() + "  " + (s.IdxEstrazione - sortita.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                             _statisticaMetodo.ambiUsciti++;
-                            esito = sortita.IdxEstrazione;
+                            idxEstrazioneConVincita = sortita.IdxEstrazione;
                         }
                     }
 
@@ -627,38 +627,39 @@ namespace LottoSpiato
                     {
                         esitoOutLunghe += "Ambo: " +ss.Numeri.Key + " " + Consts.DictRuote[ss.IdxRuota].DescrizioneCorta + "  " + ss.Data.ToShortDateString() + "  " + (ss.IdxEstrazione - sortita.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.ambiInLunghettaUsciti++;
-                        esito = sortita.IdxEstrazione;
+                        idxEstrazioneConVincita = sortita.IdxEstrazione;
                     }
 
                     foreach (var ss in eep.terni)
                     {
                         esitoOutLunghe += "Terno: " + ss.Numeri.Key + " " + Consts.DictRuote[ss.IdxRuota].DescrizioneCorta + "  " + ss.Data.ToShortDateString() + "  " + (ss.IdxEstrazione - sortita.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.terniInLunghettaUsciti++;
-                        esito = sortita.IdxEstrazione;
+                        idxEstrazioneConVincita = sortita.IdxEstrazione;
                     }
 
                     foreach (var ss in eep.quaterne)
                     {
                         esitoOutLunghe += "Quaterne: " + ss.Numeri.Key + " " + Consts.DictRuote[ss.IdxRuota].DescrizioneCorta + "  " + ss.Data.ToShortDateString() + "  " + (ss.IdxEstrazione - sortita.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.quaterneInLunghettaUsciti++;
-                        esito = sortita.IdxEstrazione;
+                        idxEstrazioneConVincita = sortita.IdxEstrazione;
                     }
 
                     foreach (var ss in eep.cinquine)
                     {
                         esitoOutLunghe += "Cinquine: " + ss.Numeri.Key + " " + Consts.DictRuote[ss.IdxRuota].DescrizioneCorta + "  " + ss.Data.ToShortDateString() + "  " + (ss.IdxEstrazione - sortita.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.cinquineInLunghettaUsciti++;
-                        esito = sortita.IdxEstrazione;
+                        idxEstrazioneConVincita = sortita.IdxEstrazione;
                     }
 
                 }
 
-                // esito stays -1 unless an ambata, ambo or lunghetta hit was found for this case.
-                // casiVincenti stores the spia draw index once for each case, so occurrences on
-                // several search wheels in the same draw count as several positive cases.
-                if (esito > 0)
+                // idxEstrazioneConVincita stays -1 unless an ambata, ambo or lunghetta hit was found
+                // for this case. casiVincenti stores the spia draw index once for each case, so
+                // occurrences on several search wheels in the same draw count as several positive
+                // cases.
+                if (idxEstrazioneConVincita > 0)
                 {
-                    _statisticaMetodo.casiVincenti.Add(esito);
+                    _statisticaMetodo.casiVincenti.Add(idxEstrazioneConVincita);
                 }
                 else if(sortita.IdxEstrazione + _statisticaMetodo.numColpi > _statisticaMetodo.idxEnd)
                     _statisticaMetodo.previsioneInCorso++;

@@ -418,7 +418,7 @@ namespace LottoSpiato
                 // -1 means no win has been found yet for this spy hit. Any ambata, ambo or
                 // lunghetta win sets it to the hit's draw index, which is then used as the key in
                 // casiVincenti.
-                int flag = -1;
+                int idxEstrazioneConVincita = -1;
                 Sortita sortitaAmbata = null;
                 int ambataVinta=0;
                 string esitoAmbata = "";
@@ -456,7 +456,7 @@ namespace LottoSpiato
                                 // can add several, one for each wheel and each colpo where the
                                 // ambata came out.
                                 _statisticaMetodo.ambateUscite++;
-                                flag = itemEsitoNumeroSpia.IdxEstrazione;
+                                idxEstrazioneConVincita = itemEsitoNumeroSpia.IdxEstrazione;
                             }
 
                             Posizioni p = null;
@@ -506,7 +506,7 @@ namespace LottoSpiato
                                 "C" + Environment.NewLine;
 
                             _statisticaMetodo.ambiUsciti++;
-                            flag = itemEsitoNumeroSpia.IdxEstrazione;
+                            idxEstrazioneConVincita = itemEsitoNumeroSpia.IdxEstrazione;
                         }
 
                     }
@@ -535,7 +535,7 @@ namespace LottoSpiato
                                 "C" + Environment.NewLine;
 
                         _statisticaMetodo.ambiInLunghettaUsciti++;
-                        flag = itemEsitoNumeroSpia.IdxEstrazione;
+                        idxEstrazioneConVincita = itemEsitoNumeroSpia.IdxEstrazione;
                     }
 
                     foreach (Sortita itemSortita in risultato.terni)
@@ -547,7 +547,7 @@ namespace LottoSpiato
 
 
                         _statisticaMetodo.terniInLunghettaUsciti++;
-                        flag = itemEsitoNumeroSpia.IdxEstrazione;
+                        idxEstrazioneConVincita = itemEsitoNumeroSpia.IdxEstrazione;
                     }
 
                     foreach (Sortita itemSortita in risultato.quaterne)
@@ -558,7 +558,7 @@ namespace LottoSpiato
                                 "C" + Environment.NewLine;
 
                         _statisticaMetodo.quaterneInLunghettaUsciti++;
-                        flag = itemEsitoNumeroSpia.IdxEstrazione;
+                        idxEstrazioneConVincita = itemEsitoNumeroSpia.IdxEstrazione;
                     }
 
                     foreach (Sortita itemSortita in risultato.cinquine)
@@ -569,17 +569,17 @@ namespace LottoSpiato
                                 "C" + Environment.NewLine;
 
                         _statisticaMetodo.cinquineInLunghettaUsciti++;
-                        flag = itemEsitoNumeroSpia.IdxEstrazione;
+                        idxEstrazioneConVincita = itemEsitoNumeroSpia.IdxEstrazione;
                     }
 
                 }
 
                 //verifico se previsione non in gioco
-                if (flag > 0)
+                if (idxEstrazioneConVincita > 0)
                 {
                     // One entry for each winning case: two spy hits in the same draw (on
                     // different search wheels) count as two, as in previsioniGiocabili.
-                    _statisticaMetodo.casiVincenti.Add(flag);
+                    _statisticaMetodo.casiVincenti.Add(idxEstrazioneConVincita);
                 } 
                 else
                     if ((itemEsitoNumeroSpia.IdxEstrazione + _statisticaMetodo.numColpi) > _statisticaMetodo.idxEnd)
