@@ -440,9 +440,9 @@ namespace LottoSpiato
                 int idxEstrazioneConVincita = -1;
                 Sortita sortitaInStatistica = null;
                 int ambata = 0;
-                string ambateUscite = "";
-                string ambiUsciti = "";
-                string ambiCheOriginanoLunghetta = "";
+                string esitoAmbata = "";
+                string esitoAmbi = "";
+                string esitoLunghetta = "";
                 foreach (KeyValuePair<int, EsitoNumero> valori in _statisticaMetodo.ambate)
                 {
                     foreach (Sortita ambataUscita in valori.Value.sortite)
@@ -451,7 +451,7 @@ namespace LottoSpiato
                         // it.
                         if (ambataUscita.DataRiferimento == usciteNumeroSpia.Data)
                         {
-                            ambateUscite += valori.Key.ToString() + " " + Consts.DictRuote[ambataUscita.IdxRuota].DescrizioneCorta + "  " + ambataUscita.Data.ToShortDateString() + "  " + (ambataUscita.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                            esitoAmbata += valori.Key.ToString() + " " + Consts.DictRuote[ambataUscita.IdxRuota].DescrizioneCorta + "  " + ambataUscita.Data.ToShortDateString() + "  " + (ambataUscita.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                             ListViewItem elementoPosizionaleAmbate = new ListViewItem();
                             elementoPosizionaleAmbate.Text = usciteNumeroSpia.Data.ToShortDateString();
                             elementoPosizionaleAmbate.SubItems.Add(Consts.DictRuote[usciteNumeroSpia.IdxRuota].DescrizioneCorta);
@@ -500,7 +500,7 @@ namespace LottoSpiato
                         esito = eng20.ValutaPrevisione(usciteNumeroSpia.IdxEstrazione, _statisticaMetodo.numColpi, ambo, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
                         foreach (Sortita sortitaAmbi in esito.ambi)
                         {
-                            ambiUsciti += valori.Key.ToString() + "-" + num.ToString() + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                            esitoAmbi += valori.Key.ToString() + "-" + num.ToString() + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                             _statisticaMetodo.ambiUsciti++;
                             idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                         }
@@ -518,25 +518,25 @@ namespace LottoSpiato
                     esito = eng20.ValutaPrevisione(usciteNumeroSpia.IdxEstrazione, _statisticaMetodo.numColpi, ambi, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
                     foreach (Sortita sortitaAmbi in esito.ambi)
                     {
-                        ambiCheOriginanoLunghetta += "Ambo: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Ambo: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.ambiInLunghettaUsciti++;
                         idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                     }
                     foreach (Sortita sortitaAmbi in esito.terni)
                     {
-                        ambiCheOriginanoLunghetta += "Terno: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Terno: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.terniInLunghettaUsciti++;
                         idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                     }
                     foreach (Sortita sortitaAmbi in esito.quaterne)
                     {
-                        ambiCheOriginanoLunghetta += "Quaterne: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Quaterne: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.quaterneInLunghettaUsciti++;
                         idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                     }
                     foreach (Sortita sortitaAmbi in esito.cinquine)
                     {
-                        ambiCheOriginanoLunghetta += "Cinquine: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Cinquine: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.cinquineInLunghettaUsciti++;
                         idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                     }
@@ -554,7 +554,7 @@ namespace LottoSpiato
                     _statisticaMetodo.previsioneInCorso++;
                 // Esporta reads these five cells by position, so their order must match the report
                 // header.
-                dataGridView1.Rows.Add(usciteNumeroSpia.Data.ToShortDateString(), Consts.DictRuote[usciteNumeroSpia.IdxRuota].DescrizioneCorta + "-" + Consts.DictRuote[usciteNumeroSpia.IdxRuotaDue].DescrizioneCorta + " (" + usciteNumeroSpia.Numeri.Key + ")", ambateUscite, ambiUsciti, ambiCheOriginanoLunghetta);
+                dataGridView1.Rows.Add(usciteNumeroSpia.Data.ToShortDateString(), Consts.DictRuote[usciteNumeroSpia.IdxRuota].DescrizioneCorta + "-" + Consts.DictRuote[usciteNumeroSpia.IdxRuotaDue].DescrizioneCorta + " (" + usciteNumeroSpia.Numeri.Key + ")", esitoAmbata, esitoAmbi, esitoLunghetta);
 
             }
             // Only ambate that came out at least once in some window have a row here.
