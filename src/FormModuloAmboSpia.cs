@@ -614,14 +614,14 @@ namespace LottoSpiato
                     // The lunghetta is the ambata plus all its pairings, so it holds Abbinamenti +
                     // 1 numbers. With one pairing only ambi can come out, while terni, quaterne
                     // and cinquine need at least 3, 4 and 5 numbers.
-                    Numeri cinquina = new Numeri();
-                    cinquina.Elementi.Add(amb.Key);
+                    Numeri numeriGioco = new Numeri();
+                    numeriGioco.Elementi.Add(amb.Key);
                     foreach (int key in comb.Elementi)
                     {
-                        cinquina.Elementi.Add(key);
+                        numeriGioco.Elementi.Add(key);
                     }
 
-                    eep = engine.ValutaPrevisione(sortita.IdxEstrazione, _statisticaMetodo.numColpi, cinquina, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
+                    eep = engine.ValutaPrevisione(sortita.IdxEstrazione, _statisticaMetodo.numColpi, numeriGioco, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
 
                     foreach (var ss in eep.ambi)
                     {

@@ -509,34 +509,34 @@ namespace LottoSpiato
                     // quaterne and cinquine feed the "in lunghetta" counters. With a single
                     // pairing this play equals the single ambo, so both ambo counters rise
                     // together.
-                    Numeri ambi = new Numeri();
-                    ambi.Elementi.Add(valori.Key);
-                    foreach (int ambata2 in abb.Elementi)
+                    Numeri numeriGioco = new Numeri();
+                    numeriGioco.Elementi.Add(valori.Key);
+                    foreach (int num in abb.Elementi)
                     {
-                        ambi.Elementi.Add(ambata2);
+                        numeriGioco.Elementi.Add(num);
                     }
-                    esito = eng20.ValutaPrevisione(usciteNumeroSpia.IdxEstrazione, _statisticaMetodo.numColpi, ambi, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
-                    foreach (Sortita sortitaAmbi in esito.ambi)
+                    esito = eng20.ValutaPrevisione(usciteNumeroSpia.IdxEstrazione, _statisticaMetodo.numColpi, numeriGioco, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
+                    foreach (Sortita sortitaLunghetta in esito.ambi)
                     {
-                        esitoLunghetta += "Ambo: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Ambo: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.ambiInLunghettaUsciti++;
                         idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                     }
-                    foreach (Sortita sortitaAmbi in esito.terni)
+                    foreach (Sortita sortitaLunghetta in esito.terni)
                     {
-                        esitoLunghetta += "Terno: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Terno: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.terniInLunghettaUsciti++;
                         idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                     }
-                    foreach (Sortita sortitaAmbi in esito.quaterne)
+                    foreach (Sortita sortitaLunghetta in esito.quaterne)
                     {
-                        esitoLunghetta += "Quaterne: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Quaterne: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.quaterneInLunghettaUsciti++;
                         idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                     }
-                    foreach (Sortita sortitaAmbi in esito.cinquine)
+                    foreach (Sortita sortitaLunghetta in esito.cinquine)
                     {
-                        esitoLunghetta += "Cinquine: " + sortitaAmbi.Numeri.Key + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Cinquine: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.cinquineInLunghettaUsciti++;
                         idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
                     }
