@@ -435,7 +435,7 @@ namespace LottoSpiato
             // Every spy hit that survived the last-cases trim counts as a playable case.
             _statisticaMetodo.previsioniGiocabili = _statisticaMetodo.usciteNumerospia.Count;
             //Per ciascun numero spia trovato controllo se una delle ambate è uscita. Valuto anche gli ambi e la lunghetta
-            foreach (Sortita usciteNumeroSpia in _statisticaMetodo.usciteNumerospia)
+            foreach (Sortita uscitaNumeroSpia in _statisticaMetodo.usciteNumerospia)
             {
                 int idxEstrazioneConVincita = -1;
                 Sortita sortitaInStatistica = null;
@@ -449,21 +449,21 @@ namespace LottoSpiato
                     {
                         // Only occurrences whose reference date equals this hit's date belong to
                         // it.
-                        if (ambataUscita.DataRiferimento == usciteNumeroSpia.Data)
+                        if (ambataUscita.DataRiferimento == uscitaNumeroSpia.Data)
                         {
-                            esitoAmbata += valori.Key.ToString() + " " + Consts.DictRuote[ambataUscita.IdxRuota].DescrizioneCorta + "  " + ambataUscita.Data.ToShortDateString() + "  " + (ambataUscita.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                            esitoAmbata += valori.Key.ToString() + " " + Consts.DictRuote[ambataUscita.IdxRuota].DescrizioneCorta + "  " + ambataUscita.Data.ToShortDateString() + "  " + (ambataUscita.IdxEstrazione - uscitaNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                             ListViewItem elementoPosizionaleAmbate = new ListViewItem();
-                            elementoPosizionaleAmbate.Text = usciteNumeroSpia.Data.ToShortDateString();
-                            elementoPosizionaleAmbate.SubItems.Add(Consts.DictRuote[usciteNumeroSpia.IdxRuota].DescrizioneCorta);
+                            elementoPosizionaleAmbate.Text = uscitaNumeroSpia.Data.ToShortDateString();
+                            elementoPosizionaleAmbate.SubItems.Add(Consts.DictRuote[uscitaNumeroSpia.IdxRuota].DescrizioneCorta);
                             ambata = valori.Key;
                             sortitaInStatistica = ambataUscita;
                             if (sortitaInStatistica != null)
                             {
-                                elementoPosizionaleAmbate.SubItems.Add(ambata.ToString() + " " + Consts.DictRuote[sortitaInStatistica.IdxRuota].DescrizioneCorta + "  " + sortitaInStatistica.Data.ToShortDateString() + "  " + (sortitaInStatistica.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C");
+                                elementoPosizionaleAmbate.SubItems.Add(ambata.ToString() + " " + Consts.DictRuote[sortitaInStatistica.IdxRuota].DescrizioneCorta + "  " + sortitaInStatistica.Data.ToShortDateString() + "  " + (sortitaInStatistica.IdxEstrazione - uscitaNumeroSpia.IdxEstrazione).ToString() + "C");
                                 // This counts every matching occurrence, not one per case. An
                                 // ambata drawn at colpo 2 and again at colpo 5 adds 2.
                                 _statisticaMetodo.ambateUscite++;
-                                idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
+                                idxEstrazioneConVincita = uscitaNumeroSpia.IdxEstrazione;
                             }
                             Posizioni pos = null;
                             posizioneAmbate.TryGetValue(valori.Key, out pos);
@@ -497,12 +497,12 @@ namespace LottoSpiato
                         ambo.Elementi.Add(num);
                         // Each pairing is evaluated as its own two-number play: the head number
                         // plus that pairing.
-                        esito = eng20.ValutaPrevisione(usciteNumeroSpia.IdxEstrazione, _statisticaMetodo.numColpi, ambo, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
+                        esito = eng20.ValutaPrevisione(uscitaNumeroSpia.IdxEstrazione, _statisticaMetodo.numColpi, ambo, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
                         foreach (Sortita sortitaAmbi in esito.ambi)
                         {
-                            esitoAmbi += valori.Key.ToString() + "-" + num.ToString() + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                            esitoAmbi += valori.Key.ToString() + "-" + num.ToString() + " " + Consts.DictRuote[sortitaAmbi.IdxRuota].DescrizioneCorta + "  " + sortitaAmbi.Data.ToShortDateString() + "  " + (sortitaAmbi.IdxEstrazione - uscitaNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                             _statisticaMetodo.ambiUsciti++;
-                            idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
+                            idxEstrazioneConVincita = uscitaNumeroSpia.IdxEstrazione;
                         }
                     }
                     // The head number plus all its pairings form one longer play. Its ambi, terni,
@@ -515,30 +515,30 @@ namespace LottoSpiato
                     {
                         numeriGioco.Elementi.Add(num);
                     }
-                    esito = eng20.ValutaPrevisione(usciteNumeroSpia.IdxEstrazione, _statisticaMetodo.numColpi, numeriGioco, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
+                    esito = eng20.ValutaPrevisione(uscitaNumeroSpia.IdxEstrazione, _statisticaMetodo.numColpi, numeriGioco, _statisticaMetodo.ruoteGioco, false, _statisticaMetodo.idxEnd, null, null);
                     foreach (Sortita sortitaLunghetta in esito.ambi)
                     {
-                        esitoLunghetta += "Ambo: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Ambo: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - uscitaNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.ambiInLunghettaUsciti++;
-                        idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
+                        idxEstrazioneConVincita = uscitaNumeroSpia.IdxEstrazione;
                     }
                     foreach (Sortita sortitaLunghetta in esito.terni)
                     {
-                        esitoLunghetta += "Terno: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Terno: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - uscitaNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.terniInLunghettaUsciti++;
-                        idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
+                        idxEstrazioneConVincita = uscitaNumeroSpia.IdxEstrazione;
                     }
                     foreach (Sortita sortitaLunghetta in esito.quaterne)
                     {
-                        esitoLunghetta += "Quaterne: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Quaterne: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - uscitaNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.quaterneInLunghettaUsciti++;
-                        idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
+                        idxEstrazioneConVincita = uscitaNumeroSpia.IdxEstrazione;
                     }
                     foreach (Sortita sortitaLunghetta in esito.cinquine)
                     {
-                        esitoLunghetta += "Cinquine: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - usciteNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
+                        esitoLunghetta += "Cinquine: " + sortitaLunghetta.Numeri.Key + " " + Consts.DictRuote[sortitaLunghetta.IdxRuota].DescrizioneCorta + "  " + sortitaLunghetta.Data.ToShortDateString() + "  " + (sortitaLunghetta.IdxEstrazione - uscitaNumeroSpia.IdxEstrazione).ToString() + "C" + Environment.NewLine;
                         _statisticaMetodo.cinquineInLunghettaUsciti++;
-                        idxEstrazioneConVincita = usciteNumeroSpia.IdxEstrazione;
+                        idxEstrazioneConVincita = uscitaNumeroSpia.IdxEstrazione;
                     }
                 }
                 // -1 means this case produced no win of any kind. A case with no win whose window
@@ -550,11 +550,11 @@ namespace LottoSpiato
                     _statisticaMetodo.casiVincenti.Add(idxEstrazioneConVincita);
 
                 }
-                else if (usciteNumeroSpia.IdxEstrazione + _statisticaMetodo.numColpi > _statisticaMetodo.idxEnd)
+                else if (uscitaNumeroSpia.IdxEstrazione + _statisticaMetodo.numColpi > _statisticaMetodo.idxEnd)
                     _statisticaMetodo.previsioneInCorso++;
                 // Esporta reads these five cells by position, so their order must match the report
                 // header.
-                dataGridView1.Rows.Add(usciteNumeroSpia.Data.ToShortDateString(), Consts.DictRuote[usciteNumeroSpia.IdxRuota].DescrizioneCorta + "-" + Consts.DictRuote[usciteNumeroSpia.IdxRuotaDue].DescrizioneCorta + " (" + usciteNumeroSpia.Numeri.Key + ")", esitoAmbata, esitoAmbi, esitoLunghetta);
+                dataGridView1.Rows.Add(uscitaNumeroSpia.Data.ToShortDateString(), Consts.DictRuote[uscitaNumeroSpia.IdxRuota].DescrizioneCorta + "-" + Consts.DictRuote[uscitaNumeroSpia.IdxRuotaDue].DescrizioneCorta + " (" + uscitaNumeroSpia.Numeri.Key + ")", esitoAmbata, esitoAmbi, esitoLunghetta);
 
             }
             // Only ambate that came out at least once in some window have a row here.
