@@ -125,7 +125,7 @@ namespace LottoSpiato
             public List<int> posizioniNumeriSpia = new List<int>();
             public List<DayOfWeek> giornoEstrazioneRicerca = new List<DayOfWeek>();
             public List<Sortita> usciteNumerospia = new List<Sortita>();
-            public List<KeyValuePair<int, EsitoNumero>> ambate = new List<KeyValuePair<int, FormModuloAmboSpia.EsitoNumero>>();
+            public List<KeyValuePair<int, EsitoNumero>> ambate = new List<KeyValuePair<int, EsitoNumero>>();
             public Dictionary<int, Numeri> abbinamentiAmbata = new Dictionary<int, Numeri>();
             public int ambateUscite = 0;
             public int ambiUsciti = 0;
@@ -448,7 +448,7 @@ namespace LottoSpiato
             
             // Keeps the top Ambate entries, 1 to 5. Fewer remain when fewer distinct numbers were
             // drawn.
-            while ((Int32)_statisticaMetodo.ambate.Count > numericUpDownAmbate.Value)
+            while (_statisticaMetodo.ambate.Count > numericUpDownAmbate.Value)
                 _statisticaMetodo.ambate.RemoveAt(_statisticaMetodo.ambate.Count - 1);
 
             // Determino gli abbinamenti migliori per le ambate

@@ -308,7 +308,7 @@ namespace LottoSpiato
                 // Hits were added in ascending draw order, so removing from the front keeps the
                 // most recent ones. For example, 40 hits with a limit of 10 drop the oldest 30.
                 // labelTotUsciteSpia was already set, so it still shows the count before trimming.
-                while ((decimal)_statisticaMetodo.usciteNumerospia.Count > this.numericUpDownUltimiCasi.Value && _statisticaMetodo.usciteNumerospia.Count > 0)
+                while (_statisticaMetodo.usciteNumerospia.Count > this.numericUpDownUltimiCasi.Value && _statisticaMetodo.usciteNumerospia.Count > 0)
                     _statisticaMetodo.usciteNumerospia.RemoveAt(0);
             }
             int idxMin = int.MaxValue;
@@ -369,7 +369,7 @@ namespace LottoSpiato
             _statisticaMetodo.ambate.Sort(delegate(KeyValuePair<int, EsitoNumero> pair1, KeyValuePair<int, EsitoNumero> pair2)
             { return -(pair1.Value.sortite.Count.CompareTo(pair2.Value.sortite.Count)); }
             );
-            while ((decimal)_statisticaMetodo.ambate.Count > this.numericUpDownAmbate.Value)
+            while (_statisticaMetodo.ambate.Count > this.numericUpDownAmbate.Value)
                 _statisticaMetodo.ambate.RemoveAt(_statisticaMetodo.ambate.Count - 1);
             foreach (KeyValuePair<int, EsitoNumero> kvp in _statisticaMetodo.ambate)
             {
