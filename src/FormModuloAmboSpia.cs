@@ -464,9 +464,6 @@ namespace LottoSpiato
                 // are used.
                 foreach (int key in migliori.Keys)
                 {
-                    int val = 0;
-                    migliori.TryGetValue(key, out val);
-
                     combinazione.Elementi.Add(key);
                     conta++;
                     if (conta == numericUpDownAbbinamenti.Value)
@@ -487,9 +484,6 @@ namespace LottoSpiato
 
         private void VisualizzaAmbate()
         {
-            int idxStart = uC_SelezionaEstrazioneDal.IdxEstrazione;
-            int idxEnd = uC_SelezionaEstrazioneAl.IdxEstrazione;
-            
             listViewAmbateCapogioco.Items.Clear();
             
             listViewAmbateCapogioco.BeginUpdate();
@@ -821,8 +815,6 @@ namespace LottoSpiato
             html1 += "</table>";
 
             html1 += "</body></html>";
-
-            byte[] pdfPages = pdfConverter.GetPdfBytesFromHtmlString(html1);
 
             pdfConverter.SavePdfFromHtmlStringToFile(html1, fileName);
 

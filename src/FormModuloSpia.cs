@@ -782,9 +782,6 @@ namespace LottoSpiato
             outputTemplate += "</table>";
             outputTemplate += "</body></html>";
 
-            // Both calls render the same HTML, and the file is written by the second one.
-            byte[] pdfBytes = pdfConverter.GetPdfBytesFromHtmlString(outputTemplate);
-
             pdfConverter.SavePdfFromHtmlStringToFile(outputTemplate, fileName);
 
             MessageBox.Show("Export terminato");

@@ -383,9 +383,6 @@ namespace LottoSpiato
                 // fewer keys, all of them are kept.
                 foreach (int num in freqNum.Keys)
                 {
-                    int num1 = 0;
-                    freqNum.TryGetValue(num, out num1);
-
                     abbinate.Elementi.Add(num);
                     x++;
                     if (x == this.numericUpDownAbbinamenti.Value)
@@ -403,8 +400,6 @@ namespace LottoSpiato
         }
         private void VisualizzaAmbate()
         {
-            int idxStart = this.uC_SelezionaEstrazioneDal.IdxEstrazione;
-            int idxEnd = this.uC_SelezionaEstrazioneAl.IdxEstrazione;
             listViewAmbateCapogioco.Items.Clear();
             listViewAmbateCapogioco.BeginUpdate();
             foreach (int ambata in _statisticaMetodo.abbinamentiAmbata.Keys)
@@ -704,7 +699,6 @@ namespace LottoSpiato
 
             pdfConverter.PdfDocumentInfo.AuthorName = "";
 
-            byte[] pdfBytes = pdfConverter.GetPdfBytesFromHtmlString(stampa);
             pdfConverter.SavePdfFromHtmlStringToFile(stampa, fileName);
 
             MessageBox.Show("Export terminato");
