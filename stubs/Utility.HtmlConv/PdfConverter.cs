@@ -71,7 +71,7 @@ namespace Utility.HtmlConv
             File.WriteAllBytes(fileName, GetPdfBytesFromHtmlString(html));
         }
 
-        public byte[] GetPdfBytesFromHtmlString(string html)
+        private byte[] GetPdfBytesFromHtmlString(string html)
         {
             List<List<string[]>> rows = ReadRows(html);
             PageSize size = PdfDocumentOptions.PdfPageSize == PdfPageSize.Legal ? PageSize.Legal : PageSize.A4;
